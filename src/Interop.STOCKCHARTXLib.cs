@@ -642,6 +642,15 @@ namespace STOCKCHARTXLib {
         // - AboutBox
         [DispId(-552)]
         public virtual extern void AboutBox();
+
+        // - OnEnumSeries
+        public virtual extern event STOCKCHARTXLib._DStockChartXEvents_OnEnumSeriesEventHandler OnEnumSeries;
+
+        // - OnEnumIndicators
+        public virtual extern event STOCKCHARTXLib._DStockChartXEvents_OnEnumIndicatorsEventHandler OnEnumIndicators;
+
+        // - OnEnumPriceStyles
+        public virtual extern event STOCKCHARTXLib._DStockChartXEvents_OnEnumPriceStylesEventHandler OnEnumPriceStyles;
     }
 
 }
