@@ -1,6 +1,7 @@
 // What a caller of the chart control does. On Windows with the control registered it would write
 // `StockChartX chart = new StockChartX();`; here, with no COM, it holds the stand-in from stubs/.
 using System;
+using System.IO;
 using STOCKCHARTXLib;
 using Stubs;
 
@@ -35,3 +36,8 @@ chart.SetCustomIndicatorData("range", ranges, false);
 Console.WriteLine($"indicator range: max {chart.GetMaxValue("range")}; close crosses open at record {chart.CrossOverRecord(0, "msft.close", "msft.open")}");
 chart.OnEnumSeries += name => Console.WriteLine($"series {name} in panel {chart.GetPanelBySeriesName(name)}");
 chart.EnumSeries();
+
+var file = Path.Combine(Path.GetTempPath(), "example.chart");
+Console.WriteLine($"saved: {chart.SaveFile(file)}");
+StockChartX copy = new StockChartXStandIn();
+Console.WriteLine($"loaded into a second control: {copy.LoadFile(file)}; its close on record {record}: {copy.GetValue("msft.close", record)}, buy symbols: {copy.GetObjectCount(ObjectType.Symbol)}");
