@@ -49,7 +49,7 @@ public class ObjectsAndIndicatorsTests
             chart.get_ObjectColor(ObjectType.LineStudy, "a"), chart.get_ObjectSelectable(ObjectType.LineStudy, "a"), chart.get_ObjectText(ObjectType.LineStudy, "a"),
             chart.get_ObjectWeight(ObjectType.LineStudy, "a"), chart.get_ObjectStyle(ObjectType.LineStudy, "a"),
             chart.get_ObjectZOrder("a", ObjectType.LineStudy), chart.get_ObjectFillStyle("a", ObjectType.LineStudy)));
-        Assert.Equal((ZOrder.Front, 1), (chart.get_ObjectZOrder("a", ObjectType.TrendLine), chart.get_ObjectWeight(ObjectType.TrendLine, "a")));
+        Assert.Equal((ZOrder.Front, FillStyle.Hollow, 1), (chart.get_ObjectZOrder("a", ObjectType.TrendLine), chart.get_ObjectFillStyle("a", ObjectType.TrendLine), chart.get_ObjectWeight(ObjectType.TrendLine, "a")));
         Assert.False(chart.IsSelected("a"));
         Assert.Equal((3, 2, 2, 1, 2), (chart.GetObjectCount(ObjectType.Symbol), chart.GetObjectCount(ObjectType.Text), chart.GetObjectCount(ObjectType.TrendLine),
             chart.GetObjectCount(ObjectType.LineStudy), chart.GetObjectCount(ObjectType.HorizontalLine)));
