@@ -104,16 +104,19 @@ namespace Stubs
         static double At(Series s, List<double> records, int record) =>
             record >= 0 && record < records.Count && s.Values.TryGetValue(records[record], out var v) ? v : double.NaN;
 
-        (int First, int Last) Visible()
+        (int First, int Last) Visible() => Visible(Records());
+
+        (int First, int Last) Visible(List<double> records)
         {
-            var last = Math.Max(Records().Count - 1 - hiddenRight, 0);
+            var last = Math.Max(records.Count - 1 - hiddenRight, 0);
             return (Math.Min(hiddenLeft, last), last);
         }
 
         IEnumerable<double> VisibleValues(Series s)
         {
-            var (first, last) = Visible();
-            return Records().Skip(first).Take(last - first + 1).Where(s.Values.ContainsKey).Select(d => s.Values[d]);
+            var records = Records();
+            var (first, last) = Visible(records);
+            return records.Skip(first).Take(last - first + 1).Where(s.Values.ContainsKey).Select(d => s.Values[d]);
         }
 
         (double Max, double Min) Scale(int panel)
@@ -181,13 +184,15 @@ namespace Stubs
             return chart.Panels.Count - 1;
         }
 
-        public int AddSeries(string Name, SeriesType Type, int Panel)
+        int Add(Series series)
         {
-            PanelAt(Panel);
-            KeyIsFree(chart.Series.Exists(s => s.Name == Name), Name);
-            chart.Series.Add(new Series { Name = Name, Type = Type, Panel = Panel });
+            PanelAt(series.Panel);
+            KeyIsFree(chart.Series.Exists(s => s.Name == series.Name), series.Name);
+            chart.Series.Add(series);
             return chart.Series.Count - 1;
         }
+
+        public int AddSeries(string Name, SeriesType Type, int Panel) => Add(new Series { Name = Name, Type = Type, Panel = Panel });
 
         public void RemoveSeries(string Name) => chart.Series.Remove(SeriesNamed(Name));
         public void RemoveAllSeries() => chart.Series.Clear();
@@ -398,13 +403,8 @@ namespace Stubs
 
         // - indicators: an indicator is a line series named by its key
 
-        public bool AddIndicatorSeries(Indicator IndicatorType, string Key, int Panel, bool UserParams)
-        {
-            PanelAt(Panel);
-            KeyIsFree(chart.Series.Exists(s => s.Name == Key), Key);
-            chart.Series.Add(new Series { Name = Key, Type = SeriesType.Line, Panel = Panel, Indicator = IndicatorType });
-            return true;
-        }
+        public bool AddIndicatorSeries(Indicator IndicatorType, string Key, int Panel, bool UserParams) =>
+            Add(new Series { Name = Key, Type = SeriesType.Line, Panel = Panel, Indicator = IndicatorType }) >= 0;
 
         public string get_IndPropStr(string Key, short ParamNum) => Param(Key, ParamNum) ?? "";
         public void set_IndPropStr(string Key, short ParamNum, string p2) => SetParam(Key, ParamNum, p2);
