@@ -349,7 +349,8 @@ namespace STOCKCHARTXLib
         void SetSeriesUpDownColors([MarshalAs(UnmanagedType.BStr)] string Name, [ComAliasName("stdole.OLE_COLOR")] uint UpColor, [ComAliasName("stdole.OLE_COLOR")] uint DownColor);
         
         /// <summary>
-        /// Start and end are given as record plus value, matching DrawTrendLine's order.
+        /// Start and end are each given as record then value, the reverse of DrawTrendLine's
+        /// value then record.
         /// </summary>
         [DispId(118)]
         void SetObjectPosition(ObjectType ObjectType, [MarshalAs(UnmanagedType.BStr)] string Key, int StartRecord, double StartValue, int EndRecord, double EndValue);
