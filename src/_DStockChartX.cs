@@ -2,16 +2,14 @@ namespace STOCKCHARTXLib
 {
     using System.Runtime.InteropServices;
     /// <summary>
-    /// Dispatch interface of the original OCX, STOCKCHARTXLib._DStockChartX
+    /// Dispatch interface of the original OCX, STOCKCHARTXLib._DStockChartX.
+    /// Because the interface is dispatch-only, each member is invoked by the DispId shown, not
+    /// by its position; reordering members is harmless but changing an id breaks the call.
     /// </summary>
     [ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable), Guid("68A22D73-5C59-47A3-96A0-978E141AACA3"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DStockChartX
     {
         
-        /// <summary>
-        /// Because the interface is dispatch-only, each member is invoked by the DispId shown, not
-        /// by its position; reordering members is harmless but changing an id breaks the call.
-        /// </summary>
         [DispId(97)]
         void AppendValue([MarshalAs(UnmanagedType.BStr)] string Name, double JDate, double Value);
         
